@@ -1,0 +1,6 @@
+public class Challenge
+{
+	public StateBool done;
+
+	public string Task { get; set; }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class GameGUIItem : MonoBehaviour
+{
+	protected abstract void Update();
+}

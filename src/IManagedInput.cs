@@ -1,0 +1,6 @@
+public interface IManagedInput
+{
+	int Priority { get; }
+	bool WantsInput { get; }
+	bool OnManagedInputUp();
+}

@@ -1,0 +1,5 @@
+public interface IMetaStateControlled
+{
+	MetaState Controller { get; set; }
+	void OnMetaStateChange();
+}

@@ -1,0 +1,5 @@
+public interface IOptionControlled
+{
+	OptionControlled OptionController { get; set; }
+	void OnOptionChange();
+}

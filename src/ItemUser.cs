@@ -1,0 +1,11 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public abstract class ItemUser : MonoBehaviour
+{
+	public abstract List<InventoryItem> DesiredItems();
+
+	protected virtual void OnDestroy()
+	{
+	}
+}

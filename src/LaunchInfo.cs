@@ -1,0 +1,4 @@
+public class LaunchInfo
+{
+	public ActionQueue actionQueue;
+}

@@ -1,0 +1,4 @@
+public class LinkedBool
+{
+	public bool val;
+}

@@ -1,0 +1,10 @@
+public class OptionBool
+{
+	public string name;
+	public bool defaultValue;
+
+	public bool Value
+	{
+		get { return OptionManager.Get(this); }
+	}
+}

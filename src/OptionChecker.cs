@@ -1,0 +1,10 @@
+public class OptionChecker
+{
+	public OptionBool option;
+	public bool value;
+
+	public bool Check()
+	{
+		return option.Value == value;
+	}
+}

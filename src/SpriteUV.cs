@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SpriteUV
+{
+	public Rect rect;
+}

@@ -1,0 +1,5 @@
+public class SystemGUIMenuSignup
+{
+	public SystemGUIMenu menu;
+	public int drawOrder;
+}

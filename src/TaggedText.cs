@@ -1,0 +1,4 @@
+public class TaggedText
+{
+	public string text;
+}

@@ -1,0 +1,22 @@
+// Stand-in for the Unity engine's Debug: to the console.
+using System;
+
+namespace UnityEngine;
+
+public static class Debug
+{
+	public static void Log(object message)
+	{
+		Console.WriteLine(message);
+	}
+
+	public static void LogWarning(object message)
+	{
+		Console.WriteLine("warning: " + message);
+	}
+
+	public static void LogError(object message, Object context)
+	{
+		Console.WriteLine("error: " + message);
+	}
+}
