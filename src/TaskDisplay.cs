@@ -54,7 +54,7 @@ public class TaskDisplay : GameGUIItem
 		{
 			// Stops the fade if newer text has replaced this one; the newer coroutine takes over
 			// the colour.
-			if (m_text.text != m_newText)
+			if (text != m_newText)
 				yield break;
 			
 			renderer.material.color = Color.Lerp(downColour, upColour, time / m_fadeTime);

@@ -283,6 +283,7 @@ public class GameTests
 		SystemGUI.PushState("main");
 		Game.Run(0);
 		Assert.Equal("", Game.Task.text);
+		Assert.Equal(0, Game.Task.renderer.material.color.a);
 	}
 
 	[Fact]

@@ -21,8 +21,9 @@ public static class PlayerLoop
 		List<MonoBehaviour> fresh = all.FindAll(s_started.Add);
 		Call(fresh, "Awake");
 		Call(fresh, "Start");
+		Coroutine[] running = s_coroutines.ToArray();
 		Call(all, "Update");
-		foreach (Coroutine coroutine in s_coroutines.ToArray())
+		foreach (Coroutine coroutine in running)
 			coroutine.Step();
 		s_coroutines.RemoveAll(coroutine => coroutine.m_done);
 		Call(all, "LateUpdate");
