@@ -62,8 +62,8 @@ public class ExtraContentButton : MonoBehaviour
 			Color restorecolor = GUI.color;
 			// Pulses brightness between 0.5 and 1.0; at Time.time = 0 it is 0.75, and one full
 			// cycle takes about 1.57 seconds.
-			float colourwhom = 0.75f + (Mathf.Sin(Time.time * 4.0f) * 0.25f);
-			GUI.color = new Color(colourwhom, colourwhom, colourwhom, restorecolor.a);
+			float brightness = 0.75f + (Mathf.Sin(Time.time * 4.0f) * 0.25f);
+			GUI.color = new Color(brightness, brightness, brightness, restorecolor.a);
 			
 			// Clicking does one of three things: enter the bonus content if the lock has opened,
 			// show the teaser if it is owned but not yet opened, otherwise go to the upgrade
