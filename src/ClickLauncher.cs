@@ -24,7 +24,7 @@ public class ClickLauncher : MonoBehaviour, IManagedInput, IMetaStateControlled,
 		{
 			// In edit mode the controller is looked up every time, so hierarchy edits take effect.
 			// At runtime the lookup happens only while the cached value is missing or destroyed.
-			if((Application.isEditor && !Application.isPlaying) || !(bool)m_controller)
+			if((Application.isEditor && !Application.isPlaying) || !m_controller)
 			    m_controller = MetaState.FindController(transform);
 
 			return m_controller;
@@ -43,7 +43,7 @@ public class ClickLauncher : MonoBehaviour, IManagedInput, IMetaStateControlled,
 		get
 		{
 			// The flag also caches a missing controller, so the search is not repeated each time.
-			if (!((bool)m_optionController) && !m_optionControllerCached)
+			if (!m_optionController && !m_optionControllerCached)
 			{
 				// Cache the controller, but only once.  (Don't look for it in every Awake!)
 				m_optionController = OptionControlled.FindController(transform);
@@ -161,7 +161,7 @@ public class ClickLauncher : MonoBehaviour, IManagedInput, IMetaStateControlled,
 		// The object stays on a clickable layer only when its option controller is absent or
 		// enabled and some launcher on it wants input. Otherwise it moves to the ignore layer.
 		bool layerChange = 
-			(!((bool)OptionController) || OptionController.Enabled) &&
+			(!OptionController || OptionController.Enabled) &&
 			Minions.Exists((IManagedInput minion) => {return minion.WantsInput;});
 			
 		if(layerChange)

@@ -19,7 +19,7 @@ public class ItemClickLauncher : ItemUser, IManagedInput, IMetaStateControlled {
 	{
 		get
 		{
-			if((Application.isEditor && !Application.isPlaying) || !(bool)m_controller)
+			if((Application.isEditor && !Application.isPlaying) || !m_controller)
 			    m_controller = MetaState.FindController(transform);
 
 			return m_controller;
