@@ -160,11 +160,11 @@ public class ClickLauncher : MonoBehaviour, IManagedInput, IMetaStateControlled,
 		
 		// The object stays on a clickable layer only when its option controller is absent or
 		// enabled and some launcher on it wants input. Otherwise it moves to the ignore layer.
-		bool layerChange = 
+		bool clickable = 
 			(!OptionController || OptionController.Enabled) &&
 			Minions.Exists((IManagedInput minion) => {return minion.WantsInput;});
 			
-		if(layerChange)
+		if(clickable)
 		    gameObject.layer = Layer.GetDefault(gameObject);
 		else
 		    gameObject.layer = Layer.GetIgnore(gameObject);
